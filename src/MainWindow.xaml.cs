@@ -54,14 +54,19 @@ namespace Memento_Pattern
 
         private void Save()
         {
+            // An Id that isn't numeric or lies outside 0–65535 leaves the employee and the memento
+            // as they were.
+            if (!ushort.TryParse(textBoxId.Text, out ushort id))
+            {
+                MessageBox.Show("The Id must be a whole number from 0 to 65535.");
+                return;
+            }
             // The snapshot is taken before the text is copied in, so it holds the previously saved
             // values.
             CareTaker.Instance.EmployeeMemento = _emp.SaveEmployee();
             _emp.FirstName = textBoxFirstName.Text;
             _emp.LastName = textBoxLastName.Text;
-            // An Id that isn't numeric or lies outside 0–65535 throws here, after the names are
-            // already assigned.
-            _emp.Id = Convert.ToUInt16(textBoxId.Text);
+            _emp.Id = id;
             EnableUndo(true);
         }
         private void Revert()
