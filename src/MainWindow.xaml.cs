@@ -19,7 +19,7 @@ namespace Memento_Pattern
         {
             _emp = new Employee("Jordan", "Sample", 7);
             // Both buttons start disabled because no memento exists until the first Save.
-            buttonUndo.IsEnabled = (buttonRedo.IsEnabled = false);
+            buttonUndo.IsEnabled = buttonRedo.IsEnabled = false;
             Update();
         }
 
