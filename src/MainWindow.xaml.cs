@@ -78,10 +78,10 @@ namespace Memento_Pattern
             // Undo and Redo both swap the current state with the stored memento. The current state
             // is captured before restoring, so the swapped-out state becomes the new memento for
             // the opposite button.
-            EmployeeMemento ee = _emp.SaveEmployee();
+            EmployeeMemento current = _emp.SaveEmployee();
             _emp.RestoreEmployee(CareTaker.Instance.EmployeeMemento);
             Update();
-            CareTaker.Instance.EmployeeMemento = ee;
+            CareTaker.Instance.EmployeeMemento = current;
         }
         private void EnableUndo(bool isEnableUndo)
         {

@@ -38,9 +38,9 @@ namespace Memento_Pattern
         // As MainWindow.SaveAndUpdateState, which Undo and Redo both call.
         private static void Swap(Employee emp)
         {
-            EmployeeMemento ee = emp.SaveEmployee();
+            EmployeeMemento current = emp.SaveEmployee();
             emp.RestoreEmployee(CareTaker.Instance.EmployeeMemento);
-            CareTaker.Instance.EmployeeMemento = ee;
+            CareTaker.Instance.EmployeeMemento = current;
         }
     }
 }
